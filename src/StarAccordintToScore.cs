@@ -39,9 +39,10 @@ public class StarAccordintToScore : MonoBehaviour {
 			else{
 				Stars=1;
 			}
-			// Only Level-1 writes progress, setting WhichLevel to 1, which unlocks slots 0 and 1
-			// on the select screen.
-			PlayerPrefs.SetInt ("WhichLevel",1);
+			// Only Level-1 writes progress here, raising WhichLevel to at least 1, which unlocks
+			// slots 0 and 1 on the select screen; a later level's progress is kept.
+			if(PlayerPrefs.GetInt ("WhichLevel") < 1)
+				PlayerPrefs.SetInt ("WhichLevel",1);
 		}
 		else if(Application.loadedLevelName =="Level-2"){
 			if(PointCounting.PointCollected > 3){
@@ -162,14 +163,15 @@ public class StarAccordintToScore : MonoBehaviour {
 			}
 		}
 		// Each star grows every frame until its x scale reaches 0.2, with y growing 1.5 times as
-		// fast as x. Starting from zero, x grows 0.35 per second, so one star takes about 0.57 s
-		// and y ends near 0.3. Each star starts only after the previous one finishes.
+		// fast as x. Starting from zero, x grows 0.35 per second of unscaled time, since EndPoint
+		// froze scaled time, so one star takes about 0.57 s and y ends near 0.3. Each star starts
+		// only after the previous one finishes.
 		if(Stars==1)
 		{
 			while(Star1.transform.localScale.x < 0.2f){
 				TempScale=Star1.transform.localScale;
-				TempScale.x +=0.01f*Time.deltaTime*35;
-				TempScale.y +=0.015f*Time.deltaTime*35;
+				TempScale.x +=0.01f*Time.unscaledDeltaTime*35;
+				TempScale.y +=0.015f*Time.unscaledDeltaTime*35;
 				
 				Star1.transform.localScale=TempScale;
 				
@@ -181,8 +183,8 @@ public class StarAccordintToScore : MonoBehaviour {
 		{
 			while(Star1.transform.localScale.x < 0.2f){
 				TempScale=Star1.transform.localScale;
-				TempScale.x +=0.01f*Time.deltaTime*35;
-				TempScale.y +=0.015f*Time.deltaTime*35;
+				TempScale.x +=0.01f*Time.unscaledDeltaTime*35;
+				TempScale.y +=0.015f*Time.unscaledDeltaTime*35;
 				
 				Star1.transform.localScale=TempScale;
 				
@@ -190,8 +192,8 @@ public class StarAccordintToScore : MonoBehaviour {
 			}
 			while(Star2.transform.localScale.x < 0.2f){
 				TempScale=Star2.transform.localScale;
-				TempScale.x +=0.01f*Time.deltaTime*35;
-				TempScale.y +=0.015f*Time.deltaTime*35;
+				TempScale.x +=0.01f*Time.unscaledDeltaTime*35;
+				TempScale.y +=0.015f*Time.unscaledDeltaTime*35;
 				
 				Star2.transform.localScale=TempScale;
 				
@@ -202,8 +204,8 @@ public class StarAccordintToScore : MonoBehaviour {
 		{
 			while(Star1.transform.localScale.x < 0.2f){
 				TempScale=Star1.transform.localScale;
-				TempScale.x +=0.01f*Time.deltaTime*35;
-				TempScale.y +=0.015f*Time.deltaTime*35;
+				TempScale.x +=0.01f*Time.unscaledDeltaTime*35;
+				TempScale.y +=0.015f*Time.unscaledDeltaTime*35;
 				
 				Star1.transform.localScale=TempScale;
 				
@@ -211,8 +213,8 @@ public class StarAccordintToScore : MonoBehaviour {
 			}
 			while(Star2.transform.localScale.x < 0.2f){
 				TempScale=Star2.transform.localScale;
-				TempScale.x +=0.01f*Time.deltaTime*35;
-				TempScale.y +=0.015f*Time.deltaTime*35;
+				TempScale.x +=0.01f*Time.unscaledDeltaTime*35;
+				TempScale.y +=0.015f*Time.unscaledDeltaTime*35;
 				
 				Star2.transform.localScale=TempScale;
 				
@@ -220,8 +222,8 @@ public class StarAccordintToScore : MonoBehaviour {
 			}
 			while(Star3.transform.localScale.x < 0.2f){
 				TempScale=Star3.transform.localScale;
-				TempScale.x +=0.01f*Time.deltaTime*35;
-				TempScale.y +=0.015f*Time.deltaTime*35;
+				TempScale.x +=0.01f*Time.unscaledDeltaTime*35;
+				TempScale.y +=0.015f*Time.unscaledDeltaTime*35;
 				
 				Star3.transform.localScale=TempScale;
 				
