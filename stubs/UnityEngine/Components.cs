@@ -50,18 +50,16 @@ namespace UnityEngine
 
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
-	// Forces change the velocity over one physics step; nothing is moved by them.
+	// A force changes the velocity over one physics step (a mass of 1); nothing is moved by it.
 	public class Rigidbody : Component
 	{
 		const float PhysicsStep = 0.02f;
-		public float drag, mass = 1;
+		public float drag;
 		public Vector3 velocity;
 
 		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
 		{
-			float step = mode == ForceMode.Force || mode == ForceMode.Acceleration ? PhysicsStep : 1;
-			float perMass = mode == ForceMode.Force || mode == ForceMode.Impulse ? 1 / mass : 1;
-			velocity = velocity + force * (step * perMass);
+			velocity = velocity + force * (mode == ForceMode.Force || mode == ForceMode.Acceleration ? PhysicsStep : 1);
 		}
 	}
 

@@ -33,10 +33,7 @@ namespace UnityEngine
 		public static void Load(object scene)
 		{
 			string name = scene as string ?? scenes.First(s => s.Value.Key == (int)scene).Key;
-			Objects.Clear();
-			Components.Clear();
-			timers.Clear();
-			routines.Clear();
+			ClearScene();
 			Application.loadedLevelName = name;
 			scenes[name].Value();
 		}
@@ -97,10 +94,7 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			Objects.Clear();
-			Components.Clear();
-			timers.Clear();
-			routines.Clear();
+			ClearScene();
 			scenes.Clear();
 			PlayerPrefs.DeleteAll();
 			pendingScene = null;
@@ -111,6 +105,14 @@ namespace UnityEngine
 			Input.held = Input.pressed = false;
 			Input.key = null;
 			GUI.color = Color.white;
+		}
+
+		static void ClearScene()
+		{
+			Objects.Clear();
+			Components.Clear();
+			timers.Clear();
+			routines.Clear();
 		}
 
 		static List<MonoBehaviour> Live() { return Components.OfType<MonoBehaviour>().ToList(); }
