@@ -194,7 +194,6 @@ public static class Program
 	{
 		var rhinos = Enumerable.Range(1, 3).Select(i => Obj("Rhino" + i)).ToArray();
 		rhinos[0].AddComponent<RCCCarControllerV2>();
-		Obj("Showroom Camera").AddComponent<CameraRotation>();
 		var lockText = Label("LockText", "", null, true, "CarLockText").gameObject;
 		foreach (var name in new[] { "Next Button", "Previous Button" })
 		{
@@ -204,6 +203,7 @@ public static class Program
 			carousel.Car3 = rhinos[2];
 			carousel.LockText = lockText;
 		}
+		Obj("Showroom Camera").AddComponent<CameraRotation>();
 		var description = Obj("Description").AddComponent<InAppPurchase_Description>();
 		description.RhinoName = Label("RhinoName", "").gameObject;
 		description.RhinoDescription = Label("RhinoDescription", "").gameObject;
@@ -267,9 +267,10 @@ public static class Program
 		}
 
 		var nitro = Obj("Nitro", level);
-		nitro.AddComponent<Nitro>().vehicle = player;
+		var boost = nitro.AddComponent<Nitro>();
+		boost.vehicle = player;
 		var bar = nitro.AddComponent<Nitro_Fill_UnFill>();
-		bar.time = 4;
+		bar.time = boost.waitTime = 4;
 		bar.NitroFill = Obj("NitroBar", level).AddComponent<Image>();
 
 		var stuntCamera = Obj("Stunt_Camera", null, false);

@@ -18,7 +18,7 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
     public static int CarSelectedIndex;
     public GameObject LockText;
 
-    void Awake()
+    void Start()
     {
         LockText.gameObject.SetActive(false);
         // Every load of the scene starts on the first rhino, with the camera placed for it.

@@ -48,7 +48,8 @@ public class FadeScript : MonoBehaviour {
 		}
 		// fadeDir is -1, so alpha rises 0.3 per second and reaches 0.7 after about 2.3 seconds.
 		// With timeScale 0, deltaTime is 0 and the fade stalls.
-		alpha -= fadeDir * fadeSpeed * Time.deltaTime;
+		if (Event.current.type == EventType.Repaint)
+			alpha -= fadeDir * fadeSpeed * Time.deltaTime;
 		alpha = Mathf.Clamp01 (alpha);
 		Color newcolor = GUI.color;
 		newcolor.a = alpha;

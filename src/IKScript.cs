@@ -27,7 +27,7 @@ public class IKScript : MonoBehaviour
         ik.solver.rightHandEffector.rotation = LH.transform.rotation;
         ik.solver.rightHandEffector.positionWeight = 1.0f;
         ik.solver.rightHandEffector.rotationWeight = 1.0f;
-        ik.solver.leftHandEffector.positionOffset += LH.transform.position;
-        ik.solver.leftHandEffector.maintainRelativePositionWeight = 1.0f;
+        ik.solver.rightHandEffector.positionOffset += LH.transform.position;
+        ik.solver.rightHandEffector.maintainRelativePositionWeight = 1.0f;
     }
 }

@@ -5,7 +5,7 @@ public class Nitro : MonoBehaviour
 {
 
     public GameObject vehicle;
-    private float waitTime;
+    public float waitTime;
     bool isReady = true;
 
     private void Update()

@@ -28,6 +28,7 @@ public class TimerClass : MonoBehaviour {
 		if(time==0) 
 		{
 			TimerOver = true;
+			CancelInvoke("decreaseTimeRemaining");
 			PlayerPrefs.SetString("RestartLevelName", Application.loadedLevelName);
 			gameObject.GetComponent<FadeScript>().enabled = true;
 		}

@@ -48,16 +48,20 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void NitroPushesTheCarAndTheBarFillsInFourSeconds()
+	public void NitroPushesTheCarAtMostOnceInFourSecondsAsTheBarFills()
 	{
 		OpenLevel(1);
+		var car = Game.Get<Rigidbody>("Player");
 		Program.Do("key left shift");
-		Assert.Equal(new Vector3(0, 0, 20), Game.Get<Rigidbody>("Player").velocity);
+		Program.Do("key left shift");
+		Assert.Equal(new Vector3(0, 0, 20), car.velocity);
 		var bar = Game.Get<Image>("NitroBar");
 		Program.Do("wait 1.9");
 		Assert.InRange(bar.fillAmount, 0.49f, 0.51f);
 		Program.Do("wait 3");
 		Assert.Equal(1, bar.fillAmount);
+		Program.Do("key left shift");
+		Assert.Equal(new Vector3(0, 0, 40), car.velocity);
 	}
 
 	[Fact]
@@ -190,6 +194,7 @@ public class LevelTests
 		Assert.Equal(new Vector3(-1, 2, 3), solver.rightHandEffector.position);
 		Assert.Equal(Quaternion.AngleAxis(90, Vector3.up), solver.rightHandEffector.rotation);
 		Assert.Equal(new[] { 1f, 1f, 1f, 1f }, new[] { solver.leftHandEffector.positionWeight, solver.leftHandEffector.rotationWeight, solver.rightHandEffector.positionWeight, solver.rightHandEffector.rotationWeight });
+		Assert.Equal(1, solver.rightHandEffector.maintainRelativePositionWeight);
 	}
 
 	[Fact]

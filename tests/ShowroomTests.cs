@@ -12,7 +12,9 @@ public class ShowroomTests
 	[Fact]
 	public void CarouselWrapsAtBothEndsAndPlacesTheCamera()
 	{
-		Game.Open("Car_Selection");
+		// As on the first load, before any camera has woken; the buttons wake first in this scene.
+		Game.Open("Car_Selection", () => CameraRotation.CameraPosition = null);
+		Assert.Equal(new Vector3(20, 15, -50).magnitude - 40 / 30f, Game.Find("Showroom Camera").transform.position.magnitude, 3);
 		string[] rhinos = { "Rhino1", "Rhino2", "Rhino3" };
 		Game.Find("Rhino3").transform.position = new Vector3(5, 0, 0);
 		Game.Find("LockText").SetActive(true);

@@ -51,9 +51,16 @@ namespace UnityEngine
 					var routine = Call(script, "Start", null) as IEnumerator;
 					if (routine != null) StartRoutine(script, routine);
 				}
-			foreach (var method in new[] { "Update", "LateUpdate", "OnGUI" })
+			foreach (var method in new[] { "Update", "LateUpdate" })
 				foreach (var script in Live())
 					if (script.started && IsLive(script)) Call(script, method, null);
+			// OnGUI runs once for each GUI event of the frame: layout, then repaint.
+			foreach (var type in new[] { EventType.Layout, EventType.Repaint })
+			{
+				Event.current = new Event { type = type };
+				foreach (var script in Live())
+					if (script.started && IsLive(script)) Call(script, "OnGUI", null);
+			}
 			foreach (var timer in timers.ToList())
 				if (timers.Contains(timer) && Time.time >= timer.due)
 				{
@@ -151,6 +158,8 @@ namespace UnityEngine
 		{
 			timers.Add(new Timer { owner = owner, method = method, due = Time.time + delay, repeat = repeat });
 		}
+
+		internal static void Unschedule(MonoBehaviour owner, string method) { timers.RemoveAll(t => t.owner == owner && t.method == method); }
 
 		// A coroutine runs at once up to its first yield, then resumes in the frames after.
 		internal static void StartRoutine(MonoBehaviour owner, IEnumerator body)

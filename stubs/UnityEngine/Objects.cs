@@ -101,6 +101,7 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 		public void Invoke(string methodName, float time) { EngineHost.Schedule(this, methodName, time, -1); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineHost.Schedule(this, methodName, time, repeatRate); }
+		public void CancelInvoke(string methodName) { EngineHost.Unschedule(this, methodName); }
 		public void StartCoroutine(string methodName) { StartCoroutine((IEnumerator)EngineHost.Call(this, methodName, null)); }
 		public void StartCoroutine(IEnumerator routine) { EngineHost.StartRoutine(this, routine); }
 	}

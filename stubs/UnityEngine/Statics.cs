@@ -62,6 +62,15 @@ namespace UnityEngine
 		public static void DrawTexture(Rect position, Texture image) { }
 	}
 
+	public enum EventType { Repaint, Layout }
+
+	// The GUI event that OnGUI is handling.
+	public class Event
+	{
+		public static Event current;
+		public EventType type;
+	}
+
 	public static class Physics
 	{
 		// The nearest hit of the ray with an axis-aligned box: position plus center, of that size.
