@@ -28,9 +28,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
             CarSelectedIndex = 0;
             CameraRotation.target = Car1;
             CameraRotation.CameraTransformPosition();
-            Car1.gameObject.transform.gameObject.SetActive(true);
-            Car2.gameObject.transform.gameObject.SetActive(false);
-            Car3.gameObject.transform.gameObject.SetActive(false);
+            Car1.SetActive(true);
+            Car2.SetActive(false);
+            Car3.SetActive(false);
 
         }
         else if (CounterForCar == 1)
@@ -39,18 +39,18 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
             CarSelectedIndex = 1;
             CameraRotation.target = Car2;
             CameraRotation.CameraTransformPosition();
-            Car2.gameObject.transform.gameObject.SetActive(true);
-            Car1.gameObject.transform.gameObject.SetActive(false);
-            Car3.gameObject.transform.gameObject.SetActive(false);
+            Car2.SetActive(true);
+            Car1.SetActive(false);
+            Car3.SetActive(false);
         }
         else if (CounterForCar == 2)
         {
             CarSelectedIndex = 2;
             CameraRotation.target = Car3;
             CameraRotation.CameraTransformPosition();
-            Car3.gameObject.transform.gameObject.SetActive(true);
-            Car2.gameObject.transform.gameObject.SetActive(false);
-            Car1.gameObject.transform.gameObject.SetActive(false);
+            Car3.SetActive(true);
+            Car2.SetActive(false);
+            Car1.SetActive(false);
 
         }
 
@@ -101,9 +101,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
                 CarSelectedIndex = 0;
                 CameraRotation.target = Car1;
                 CameraRotation.CameraTransformPosition();
-                Car1.gameObject.transform.gameObject.SetActive(true);
-                Car2.gameObject.transform.gameObject.SetActive(false);
-                Car3.gameObject.transform.gameObject.SetActive(false);
+                Car1.SetActive(true);
+                Car2.SetActive(false);
+                Car3.SetActive(false);
 
 
              
@@ -116,9 +116,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
                 CarSelectedIndex = 1;
                 CameraRotation.target = Car2;
                 CameraRotation.CameraTransformPosition();
-                Car2.gameObject.transform.gameObject.SetActive(true);
-                Car1.gameObject.transform.gameObject.SetActive(false);
-                Car3.gameObject.transform.gameObject.SetActive(false);
+                Car2.SetActive(true);
+                Car1.SetActive(false);
+                Car3.SetActive(false);
             }
             else if (CounterForCar == 2)
             {
@@ -127,9 +127,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
                 CarSelectedIndex = 2;
                 CameraRotation.target = Car3;
                 CameraRotation.CameraTransformPosition();
-                Car3.gameObject.transform.gameObject.SetActive(true);
-                Car2.gameObject.transform.gameObject.SetActive(false);
-                Car1.gameObject.transform.gameObject.SetActive(false);
+                Car3.SetActive(true);
+                Car2.SetActive(false);
+                Car1.SetActive(false);
             }
         }
 
@@ -139,9 +139,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
 
     void ChaneOpacity(GUITexture Obj)
     {
-        Color TempColor = Obj.GetComponent<GUITexture>().color;
+        Color TempColor = Obj.color;
         TempColor.a = 0.2F;
-        Obj.GetComponent<GUITexture>().color = TempColor;
+        Obj.color = TempColor;
 
     }
 

@@ -183,8 +183,8 @@ public class StagesEnables : MonoBehaviour {
 	/// </summary>
 	void ChaneOpacity(Transform Obj)
 	{
-		Color Temp = Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color;
+		Color Temp = Obj.GetComponent<GUITexture>().color;
 		Temp.a=0.4f;
-		Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color=Temp;
+		Obj.GetComponent<GUITexture>().color=Temp;
 	}
 }

@@ -17,10 +17,10 @@ public class StarAccordintToScore : MonoBehaviour {
 		print ("YAHOO");
 		// Deactivating the root also defers this object's Start. The star routine runs only once
 		// something reactivates the hierarchy.
-		base.transform.root.gameObject.SetActive(false);
+		transform.root.gameObject.SetActive(false);
 	}
 	
-	System.Collections.IEnumerator Start ()
+	IEnumerator Start ()
 	{
 		print ("Total Point: "+PointCounting.TotalPoint);
 		print ("Point Collected: "+PointCounting.PointCollected);
