@@ -27,7 +27,7 @@ public class CameraRotation : MonoBehaviour {
 		point = target.transform.position;
 		transform.LookAt(point);
 		// Orbits the target's vertical axis at 15 * 2 = 30 degrees per second.
-		transform.RotateAround(point,new Vector3(0.0f,1.0f,0.0f),15*Time.deltaTime*speedMod);
+		transform.RotateAround(point,Vector3.up,15*Time.deltaTime*speedMod);
 		
 		
 		
